@@ -4,7 +4,6 @@
  */
 using Microsoft.FSharp.Core;
 using System;
-using System.Collections.Concurrent;
 using System.IO;
 
 [CompilationMapping(SourceConstructFlags.Module)]
